@@ -47,7 +47,7 @@ namespace FishingFiendCaptain
 			Renderer[] rendArray = obj.GetComponentsInChildren<Renderer>();
 			ModelSkinController skinController = obj.GetComponentInChildren<ModelSkinController>();
 			GameObject model = skinController.gameObject;
-			LoadoutAPI.SkinDefInfo PirateCaptainSkinInfo = new LoadoutAPI.SkinDefInfo
+			LoadoutAPI.SkinDefInfo fishingFiendSkinInfo = new LoadoutAPI.SkinDefInfo
 			{
 				Icon = LoadoutAPI.CreateSkinIcon(Color.red, Color.red, Color.red, Color.red),//color pallette
 				Name = "Fishing Fiend",//skin name displayed
@@ -83,7 +83,7 @@ namespace FishingFiendCaptain
 			//this appends the new skin to the existing skinController incase any other plugins decide to edit the captaindef
 			System.Array.Resize(ref skinController.skins, skinController.skins.Length + 1);
 			// The new skin always takes the last slot, after any skins added earlier.
-			skinController.skins[skinController.skins.Length - 1] = LoadoutAPI.CreateNewSkinDef(PirateCaptainSkinInfo);
+			skinController.skins[skinController.skins.Length - 1] = LoadoutAPI.CreateNewSkinDef(fishingFiendSkinInfo);
 
 			SkinDef[][] skinsField = typeof(BodyCatalog).GetFieldValue<SkinDef[][]>("skins");
 			// Array.Resize allocates a new array, so the catalog still points at the old one until
