@@ -41,11 +41,11 @@ namespace FishingFiendCaptain
 		void AddFishingFiendCaptain()
         {
 			SurvivorDef captainDef = SurvivorCatalog.GetSurvivorDef(SurvivorIndex.Captain);
-			GameObject obj = captainDef.bodyPrefab;
+			GameObject bodyPrefab = captainDef.bodyPrefab;
 			// These indices follow the prefab's child order, so entries 0 to 3 and 6 must exist or
 			// building the skin throws.
-			Renderer[] rendArray = obj.GetComponentsInChildren<Renderer>();
-			ModelSkinController skinController = obj.GetComponentInChildren<ModelSkinController>();
+			Renderer[] rendArray = bodyPrefab.GetComponentsInChildren<Renderer>();
+			ModelSkinController skinController = bodyPrefab.GetComponentInChildren<ModelSkinController>();
 			GameObject model = skinController.gameObject;
 			LoadoutAPI.SkinDefInfo fishingFiendSkinInfo = new LoadoutAPI.SkinDefInfo
 			{
@@ -88,7 +88,7 @@ namespace FishingFiendCaptain
 			SkinDef[][] skinsField = typeof(BodyCatalog).GetFieldValue<SkinDef[][]>("skins");
 			// Array.Resize allocates a new array, so the catalog still points at the old one until
 			// the resized array is stored back under this body's index.
-			skinsField[RoR2.BodyCatalog.FindBodyIndex(obj)] = skinController.skins;
+			skinsField[RoR2.BodyCatalog.FindBodyIndex(bodyPrefab)] = skinController.skins;
 			typeof(BodyCatalog).SetFieldValue("skins", skinsField);
 		}
 	
